@@ -25,7 +25,7 @@ public class PlayButton : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Gun") == 0) {
 		PlayerPrefs.SetInt ("Gun",1);
 		}
-		PlayerPrefs.SetInt ("FX",1);
+		PlayerPrefs.SetInt ("soundfx",1);
 
 		// timeScale persists across scene loads, so it is reset here.
 		Time.timeScale = 1;

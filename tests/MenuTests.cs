@@ -37,18 +37,20 @@ public class MenuTests {
 		Assert.Equal (0, PlayerPrefs.GetInt ("hardmode"));
 		string output = Run (menu, "play");
 		Assert.Contains ("Interstitial ad shown", output);
+		Assert.Contains ("Played clip click", output);
 		Assert.Contains ("Shown: LoadingImage, Modes, Chooser, Back, LoadingPanel, Duck, Eagle", output);
 		Assert.Contains ("Loaded scene LevelSelection", output);
 	}
 
 	[Fact]
-	public void MoreOpensStorePageSilentWhenSoundfxIsZero ()
+	public void MoreOpensStorePageWithClickSilentWhenSoundfxIsZero ()
 	{
 		Menu menu = new Menu ();
-		PlayerPrefs.SetInt ("soundfx", 0);
 		string output = Run (menu, "more");
 		Assert.Contains ("Opened URL market://search?q=pub:DormeNo", output);
-		Assert.DoesNotContain ("Played clip", output);
+		Assert.Contains ("Played clip click", output);
+		PlayerPrefs.SetInt ("soundfx", 0);
+		Assert.DoesNotContain ("Played clip", Run (menu, "more"));
 	}
 
 	[Fact]

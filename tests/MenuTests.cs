@@ -81,4 +81,13 @@ public class MenuTests {
 		Assert.True (Reaches (menu, duck, point3, 60));
 		Assert.True (Reaches (menu, duck, point1, 80));
 	}
+
+	[Fact]
+	public void EagleFliesToPoint1ThenPoint2 ()
+	{
+		Menu menu = new Menu ();
+		Transform eagle = menu.eagle.transform;
+		Assert.True (Reaches (menu, eagle, menu.eagle.point1.position, 60));
+		Assert.True (Reaches (menu, eagle, menu.eagle.point2.position, 80));
+	}
 }

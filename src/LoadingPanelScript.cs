@@ -16,10 +16,10 @@ public class LoadingPanelScript : MonoBehaviour {
 	public void LoadLevel(int index)
 	{
 		loadScreen.SetActive (true);
-		StartCoroutine(LoadAysc(index));
+		StartCoroutine(LoadAsync(index));
 	}
 
-	IEnumerator LoadAysc(int index)
+	IEnumerator LoadAsync(int index)
 	{
 		AsyncOperation operation = SceneManager.LoadSceneAsync(index);
 		loadScreen.SetActive (true);
